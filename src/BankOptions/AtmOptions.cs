@@ -1,0 +1,6 @@
+namespace GovPaymentGateway.Banks;
+
+public class AtmUnixforPaymentOptions : BanksPaymentOptionsBase
+{
+    public override string? BankBic => BankBics.Unixfor;
+}

@@ -1,0 +1,6 @@
+namespace GovPaymentGateway.Banks;
+
+public class PancretaBankOnlinePaymentOptions : EveryPayOnlinePaymentOptions
+{
+    public override string? BankBic => BankBics.PancretaBank;
+}

@@ -1,0 +1,6 @@
+namespace GovPaymentGateway.Banks.Abstractions.Dto.ThirdParties;
+
+public class SuccessfulPaymentResponseDto
+{
+    public Guid TransactionId { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace GovPaymentGateway.Banks
+{
+    public enum BankSystemType
+    {
+        MainSystem = 1,
+        ClientSystem = 2,
+    }
+}

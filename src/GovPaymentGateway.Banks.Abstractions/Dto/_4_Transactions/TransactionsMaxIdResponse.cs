@@ -1,0 +1,7 @@
+namespace GovPaymentGateway.Banks.Dto
+{
+    public class TransactionsMaxIdResponse
+    {
+        public int MaxId { get; set; }
+    }
+}

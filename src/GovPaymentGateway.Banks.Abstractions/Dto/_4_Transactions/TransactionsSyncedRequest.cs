@@ -1,0 +1,8 @@
+namespace GovPaymentGateway.Banks.Dto
+{
+    public class TransactionsSyncedRequest
+    {
+        public string OrganizationTin { get; set; }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace GovPaymentGateway.Banks.Dto
+{
+    public interface IEntityDto<TPrimaryKey>
+    {
+        TPrimaryKey Id { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace GovPaymentGateway.Banks;
+
+public class OrganizationInfoDto
+{
+    public string Tin { get; set; } = "";
+    public string OrganizationName { get; set; } = "";
+    public int? AuthServerOrganizationId { get; set; }    
+}

@@ -1,0 +1,82 @@
+using System.Text.Json;
+
+using GovPaymentGateway.Banks;
+
+namespace GovPaymentGateway
+{
+    /// <summary>
+    /// Deserializes bank payment options without the custom converters, to avoid recursion
+    /// </summary>
+    public static class BanksPaymentOptionsUtilities
+    {
+        /// <summary>
+        /// un-serialize and populate the correct banks option object based on the bankbic supllied
+        /// </summary>
+        /// <param name="bankBic"></param>
+        /// <param name="bankOptionJson"></param>
+        /// <returns></returns>
+        public static BanksPaymentOptionsBase? GetBanksPaymentOption(string bankBic, string bankOptionJson)
+        {
+
+            using (JsonDocument doc = JsonDocument.Parse(bankOptionJson))
+            {
+                var bankOption = GetBanksPaymentOption(bankBic, doc);
+                return bankOption;
+            }
+        }
+
+        public static BanksPaymentOptionsBase? GetBanksPaymentOption(string bankBic, JsonDocument jsonDoc)
+        {
+            var jsonSerializerSettings = new JsonSerializerOptions
+            {
+                PropertyNameCaseInsensitive = true,
+                // to avoid ifinit loop in deserialization
+            };
+
+            BanksPaymentOptionsBase? bankOption = null;
+
+            switch (bankBic)
+            {
+                case "CRBAGRAA":
+                    bankOption = JsonSerializer.Deserialize<AlphaBankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
+                    break;
+                case "ALPHAIRIS":
+                    bankOption = JsonSerializer.Deserialize<AlphaBankIrisOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
+                    bankOption.BankBic = "ALPHAIRIS";
+                    break;
+                case "ATTIGRAA":
+                    bankOption = JsonSerializer.Deserialize<AtticaBankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
+                    break;
+                case "ERBKGRAA":
+                    bankOption = JsonSerializer.Deserialize<EurobankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
+                    break;
+                case "IRIS":
+                    bankOption = JsonSerializer.Deserialize<IrisOptions>(jsonDoc, jsonSerializerSettings);
+                    break;
+                case "ETHNGRAA":
+                    bankOption = JsonSerializer.Deserialize<NationalBankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
+                    break;
+                case "STPGGRAA":
+                    bankOption = JsonSerializer.Deserialize<PancretaBankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
+                    break;
+                case "PIRBGRAA":
+                    bankOption = JsonSerializer.Deserialize<PiraeusBankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
+                    break;
+                case "STKAGRA1":
+                    bankOption = JsonSerializer.Deserialize<BankOfKarditsaOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
+                    break;
+                case "UNIXFOR":
+                    bankOption = JsonSerializer.Deserialize<AtmUnixforPaymentOptions>(jsonDoc, jsonSerializerSettings);
+                    break;
+            }
+            if (bankOption == null)
+                return null;
+            if (bankOption.Services == null)
+                bankOption.Services = new List<string>();
+            if (bankOption.PaymethodParameters == null)
+                bankOption.PaymethodParameters = new Dictionary<string, string>();
+
+            return bankOption;
+        }
+    }
+}
