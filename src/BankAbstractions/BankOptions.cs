@@ -1,4 +1,3 @@
-using GovPaymentGateway.Banks.Interfaces;
 
 namespace GovPaymentGateway.Banks;
 
