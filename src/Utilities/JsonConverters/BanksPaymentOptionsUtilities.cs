@@ -65,6 +65,9 @@ namespace GovPaymentGateway
                 case "STKAGRA1":
                     bankOption = JsonSerializer.Deserialize<BankOfKarditsaOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
                     break;
+                case "STXAGRA2":
+                    bankOption = JsonSerializer.Deserialize<ChaniaBankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
+                    break;
                 case "UNIXFOR":
                     bankOption = JsonSerializer.Deserialize<AtmUnixforPaymentOptions>(jsonDoc, jsonSerializerSettings);
                     break;
