@@ -60,6 +60,14 @@ public class BankOptionsJsonTests
     }
 
     [Fact]
+    public void PlainBaseOptionsAreWrittenWithTheirOwnFields()
+    {
+        var options = new BankOptions { BanksPaymentOptions = { new BanksPaymentOptionsBase { BankBic = "NOBANK", Label = "Cash" } } };
+
+        Assert.Contains("{\"BankBic\":\"NOBANK\",\"Enabled\":false,\"Label\":\"Cash\"", BanksJsonSerializer.SerializeObject(options));
+    }
+
+    [Fact]
     public void EntryWithoutBankBicThrows()
     {
         Assert.ThrowsAny<Exception>(() => Read("{\"enabled\":true}"));

@@ -17,6 +17,7 @@ public class DtoTests
         Assert.Equal(new Pair<int, string>(1, "a"), new Pair<int, string>(1, "a"));
         Assert.NotEqual(new Pair<int, string>(1, "a"), new Pair<int, string>(2, "a"));
         Assert.NotEqual(new Pair<int, string>(1, "a"), new Pair<int, string>(1, "b"));
+        Assert.Equal(2, new HashSet<Pair<int, string>> { new(), new(1, null), new(1, null) }.Count);
     }
 
     private static bool IsValid(object dto) =>
@@ -31,6 +32,17 @@ public class DtoTests
         Assert.False(IsValid(new SuccessfulPaymentRequestDto { SourceApplicationCode = "ABC" }));
         Assert.True(IsValid(new OrganizationDetailDto { OrganizationName = "Dimos Chanion" }));
         Assert.False(IsValid(new OrganizationDetailDto()));
+    }
+
+    [Fact]
+    public void AtmDebtorAndConfigurationTagsAreWrittenAndRead()
+    {
+        var payment = BanksJsonSerializer.DeserializeObject<SuccessfulPayment>(
+            BanksJsonSerializer.SerializeObject(new SuccessfulPayment { Debtor = new DebtorInfo { Tin = "090000045" } }));
+        var group = BanksJsonSerializer.DeserializeObject<ConfigurationGroupDto>(
+            BanksJsonSerializer.SerializeObject(new ConfigurationGroupDto { Tags = { ["color"] = "red" } }));
+
+        Assert.Equal(("090000045", "red"), (payment.Debtor.Tin, group.Tags["color"]));
     }
 
     [Fact]

@@ -12,15 +12,16 @@ public class SubsetRequestTests
     [Fact]
     public void CloneDropsEmptyAndRepeatedFiltersAndSortsAndTakesTheNewLength()
     {
-        var request = Request(("tin", "1"), ("tin", "2"), ("bank", null));
+        var request = Request(("tin", "1"), ("tin", "2"), ("bank", null), ("bank", "IRIS"));
         request.StartIndex = 50;
+        request.Operation = SubsetRequestOperation.OnlyCount;
         request.Sorts = [new PropertySort("date", true), new PropertySort("date")];
 
         var clone = request.Clone(10);
 
-        Assert.Equal(("tin", "1"), (Assert.Single(clone.Filters).PropertyName, clone.Filters[0].Filter));
+        Assert.Equal(["tin=1", "bank=IRIS"], clone.Filters.Select(f => f.PropertyName + "=" + f.Filter));
         Assert.True(Assert.Single(clone.Sorts).isDescending);
-        Assert.Equal((50, 10), (clone.StartIndex, clone.Length));
+        Assert.Equal((50, 10, SubsetRequestOperation.OnlyCount), (clone.StartIndex, clone.Length, clone.Operation));
         Assert.Equal(25, request.Clone().Length);
     }
 
@@ -55,15 +56,16 @@ public class SubsetRequestTests
     [Fact]
     public void GetFilterReadsValuesAndListsCreatingTheFilterWhenAsked()
     {
-        var request = Request(("id", "7"), ("ids", "{1,2,3}"));
+        var request = Request(("id", "7"), ("ids", "{1,2,3}"), ("none", null));
 
         Assert.Equal(7, request.GetFilterSingle<int>("ID"));
         Assert.Equal([1, 2, 3], request.GetFilterList<int>("ids"));
+        Assert.Empty(request.GetFilterList<int>("none"));
 
         Assert.Equal(0, request.GetFilterSingle<int>("count"));
         Assert.Empty(request.GetFilterList<int>("banks"));
         Assert.Null(request.GetFilterSingle<int?>("missing", createFilter: false));
-        Assert.Equal(["id", "ids", "count", "banks"], request.Filters.Select(f => f.PropertyName));
+        Assert.Equal(["id", "ids", "none", "count", "banks"], request.Filters.Select(f => f.PropertyName));
     }
 
     [Fact]

@@ -5,6 +5,6 @@ public class ConfigurationGroupDto
     public string? Id { get; set; }
     public string? Description { get; set; }
     public int Ordering { get; set; } = 999;
-    public Dictionary<string, string?> Tags = new Dictionary<string, string>();
+    public Dictionary<string, string?> Tags { get; set; } = new Dictionary<string, string>();
     public List<ConfigurationOptionDto> Options { get; set; }
 }

@@ -33,7 +33,7 @@ namespace GovPaymentGateway
 
         public override void Write(Utf8JsonWriter writer, BanksPaymentOptionsBase value, JsonSerializerOptions options)
         {
-            JsonSerializer.Serialize(writer, value, value.GetType(), options);
+            JsonSerializer.Serialize(writer, value, value.GetType(), value.GetType() == iBanksPaymentOptionsType ? options.CopyAndRemoveConverter(GetType()) : options);
         }
     }
 }

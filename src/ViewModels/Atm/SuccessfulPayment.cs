@@ -20,7 +20,7 @@ namespace GovPaymentGateway.Banks
         /// <summary>
         /// Debtor info
         /// </summary>
-        public DebtorInfo Debtor;
+        public DebtorInfo Debtor { get; set; }
         public CardData? CardData { get; set; }
     }
 

@@ -82,7 +82,7 @@ namespace GovPaymentGateway.Banks
                 subsetRequest.Filters.Add(filter);
             }
 
-            var result = GetFilterListFromValue<FilterType>(filter != null ? filter.Filter.ToString() : "");
+            var result = GetFilterListFromValue<FilterType>(filter != null ? filter.Filter?.ToString() : "");
             return result;
         }
 

@@ -59,6 +59,7 @@ namespace GovPaymentGateway.Banks
             val.Length = withLength ?? this.Length;
 
             val.FilterOperator = this.FilterOperator;
+            val.Operation = this.Operation;
             val.Filters = new List<PropertyFilter>(this.Filters);
             val.Sorts = new List<PropertySort>(this.Sorts);
 
@@ -74,8 +75,8 @@ namespace GovPaymentGateway.Banks
             if (Filters == null) return;
 
             Filters = Filters
-                .DistinctBy(f => f.PropertyName)
-                    .Where(p => p.Filter != null)
+                .Where(p => p.Filter != null)
+                    .DistinctBy(f => f.PropertyName)
                         .ToList();
 
 

@@ -49,7 +49,7 @@ namespace GovPaymentGateway.Banks.Dto
                 {
                     if ((int)(object)Key == (int)(object)compare.Key)
                     {
-                        return (Value.ToString() == compare.Value.ToString());
+                        return (Value?.ToString() == compare.Value?.ToString());
                     }
 
                     return false;
@@ -60,7 +60,7 @@ namespace GovPaymentGateway.Banks.Dto
 
         public override int GetHashCode()
         {
-            return Key.GetHashCode() ^ Value.GetHashCode();
+            return (Key?.GetHashCode() ?? 0) ^ (Value?.GetHashCode() ?? 0);
         }
     }
 }
