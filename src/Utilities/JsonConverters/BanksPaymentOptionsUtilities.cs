@@ -37,38 +37,38 @@ namespace GovPaymentGateway
 
             switch (bankBic)
             {
-                case "CRBAGRAA":
+                case BankBics.AlphaBank:
                     bankOption = JsonSerializer.Deserialize<AlphaBankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
                     break;
-                case "ALPHAIRIS":
+                case BankBics.AlphaBankIris:
                     bankOption = JsonSerializer.Deserialize<AlphaBankIrisOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
-                    bankOption.BankBic = "ALPHAIRIS";
+                    bankOption.BankBic = BankBics.AlphaBankIris;
                     break;
-                case "ATTIGRAA":
+                case BankBics.AtticaBank:
                     bankOption = JsonSerializer.Deserialize<AtticaBankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
                     break;
-                case "ERBKGRAA":
+                case BankBics.Eurobank:
                     bankOption = JsonSerializer.Deserialize<EurobankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
                     break;
-                case "IRIS":
+                case BankBics.Iris:
                     bankOption = JsonSerializer.Deserialize<IrisOptions>(jsonDoc, jsonSerializerSettings);
                     break;
-                case "ETHNGRAA":
+                case BankBics.NationalBank:
                     bankOption = JsonSerializer.Deserialize<NationalBankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
                     break;
-                case "STPGGRAA":
+                case BankBics.PancretaBank:
                     bankOption = JsonSerializer.Deserialize<PancretaBankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
                     break;
-                case "PIRBGRAA":
+                case BankBics.Piraeus:
                     bankOption = JsonSerializer.Deserialize<PiraeusBankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
                     break;
-                case "STKAGRA1":
+                case BankBics.BankOfKarditsa:
                     bankOption = JsonSerializer.Deserialize<BankOfKarditsaOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
                     break;
-                case "STXAGRA2":
+                case BankBics.ChaniaBank:
                     bankOption = JsonSerializer.Deserialize<ChaniaBankOnlinePaymentOptions>(jsonDoc, jsonSerializerSettings);
                     break;
-                case "UNIXFOR":
+                case BankBics.Unixfor:
                     bankOption = JsonSerializer.Deserialize<AtmUnixforPaymentOptions>(jsonDoc, jsonSerializerSettings);
                     break;
             }
