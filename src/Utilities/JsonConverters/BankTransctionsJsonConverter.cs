@@ -8,11 +8,11 @@ namespace GovPaymentGateway
 {
     public class BankTransctionsJsonConverter : JsonConverter<BankBaseSyncDto>
     {
-        private Type iBanksPaymentOptionsType = typeof(BankBaseSyncDto);
+        private Type bankBaseSyncDtoType = typeof(BankBaseSyncDto);
 
         public override bool CanConvert(Type objectType)
         {
-            return objectType == iBanksPaymentOptionsType;
+            return objectType == bankBaseSyncDtoType;
         }
 
         public override BankBaseSyncDto Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)

@@ -7,11 +7,11 @@ namespace GovPaymentGateway
 {
     public class BanksPaymentOptionsJsonConverter : JsonConverter<BanksPaymentOptionsBase>
     {
-        private Type iBanksPaymentOptionsType = typeof(BanksPaymentOptionsBase);
+        private Type banksPaymentOptionsBaseType = typeof(BanksPaymentOptionsBase);
 
         public override bool CanConvert(Type objectType)
         {
-            return objectType == iBanksPaymentOptionsType;
+            return objectType == banksPaymentOptionsBaseType;
         }
 
         public override BanksPaymentOptionsBase Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
@@ -33,7 +33,7 @@ namespace GovPaymentGateway
 
         public override void Write(Utf8JsonWriter writer, BanksPaymentOptionsBase value, JsonSerializerOptions options)
         {
-            JsonSerializer.Serialize(writer, value, value.GetType(), value.GetType() == iBanksPaymentOptionsType ? options.CopyAndRemoveConverter(GetType()) : options);
+            JsonSerializer.Serialize(writer, value, value.GetType(), value.GetType() == banksPaymentOptionsBaseType ? options.CopyAndRemoveConverter(GetType()) : options);
         }
     }
 }
