@@ -26,8 +26,7 @@ namespace GovPaymentGateway
                 else
                     throw new Exception("den vrikame BankBic gia na mporesoume na kanoume deserialize apo BanksPaymentOptionsBase");
 
-                var bankOption = BanksPaymentOptionsUtilities.GetBanksPaymentOption(bankbic, doc);
-                return bankOption;
+                return BanksPaymentOptionsUtilities.GetBanksPaymentOption(bankbic, doc);
             }
         }
 

@@ -20,8 +20,7 @@ namespace GovPaymentGateway
 
             using (JsonDocument doc = JsonDocument.Parse(bankOptionJson))
             {
-                var bankOption = GetBanksPaymentOption(bankBic, doc);
-                return bankOption;
+                return GetBanksPaymentOption(bankBic, doc);
             }
         }
 

@@ -13,8 +13,7 @@ namespace GovPaymentGateway
     {
         public virtual T Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions modifiedOptions)
         {
-            var result = JsonSerializer.Deserialize(ref reader, typeToConvert, modifiedOptions);
-            return (T)result;
+            return (T)JsonSerializer.Deserialize(ref reader, typeToConvert, modifiedOptions);
         }
 
         public virtual void Write(Utf8JsonWriter writer, T value, JsonSerializerOptions modifiedOptions)
@@ -45,7 +44,7 @@ namespace GovPaymentGateway
 
             public override void Write(Utf8JsonWriter writer, T value, JsonSerializerOptions options)
             {
-                factory.Write(writer, value, modifiedOptions); ;
+                factory.Write(writer, value, modifiedOptions);
             }
 
             public override T Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)

@@ -57,7 +57,7 @@ namespace GovPaymentGateway.Banks
                 subsetRequest.Filters.Add(filter);
             }
 
-            return filter != null ? (FilterType)TypeDescriptor.GetConverter(typeof(FilterType)).ConvertFromString(filter.Filter?.ToString()) : default(FilterType);
+            return filter != null ? (FilterType)TypeDescriptor.GetConverter(typeof(FilterType)).ConvertFromString(filter.Filter) : default(FilterType);
         }
 
         /// <summary>
@@ -78,12 +78,11 @@ namespace GovPaymentGateway.Banks
             var filter = subsetRequest.FindFilter(filterName);
             if (filter == null && createFilter)
             {
-                filter = new PropertyFilter(filterName, FilterHelper.EnumerableToPropertyFilterValue(new List<FilterType>())?.ToString());
+                filter = new PropertyFilter(filterName, FilterHelper.EnumerableToPropertyFilterValue(new List<FilterType>()));
                 subsetRequest.Filters.Add(filter);
             }
 
-            var result = GetFilterListFromValue<FilterType>(filter != null ? filter.Filter?.ToString() : "");
-            return result;
+            return GetFilterListFromValue<FilterType>(filter != null ? filter.Filter : "");
         }
 
 
@@ -119,9 +118,7 @@ namespace GovPaymentGateway.Banks
 
             List<FilterType> filterList = new List<FilterType>();
 
-            var targetType = typeof(FilterType);
-
-            TypeConverter converter = TypeDescriptor.GetConverter(targetType);
+            TypeConverter converter = TypeDescriptor.GetConverter(typeof(FilterType));
             if (filterValue.StartsWith("{") && filterValue.EndsWith("}"))
             {
                 // Remove the braces and split by commas
@@ -206,22 +203,20 @@ namespace GovPaymentGateway.Banks
                     if (remove)
                         filters.Remove(filter);
 
-                    var t = typeof(FilterType);
-
-                    TypeConverter converter = TypeDescriptor.GetConverter(t);
+                    TypeConverter converter = TypeDescriptor.GetConverter(typeof(FilterType));
                     if (converter != null)
                     {
                         try
                         {
-                            if (filter.Filter != null && filter.Filter.ToString().StartsWith("{") && filter.Filter.ToString().EndsWith("}"))
+                            if (filter.Filter != null && filter.Filter.StartsWith("{") && filter.Filter.EndsWith("}"))
                             {
                                 // Remove the braces and split by commas
-                                filterValue = filter.Filter.ToString().Substring(1, filter.Filter.ToString().Length - 2).Split(',')
+                                filterValue = filter.Filter.Substring(1, filter.Filter.Length - 2).Split(',')
                                                   .Select<string, FilterType>(si => (FilterType)converter.ConvertFromString(si)).ToArray();
 
                             }
                             else
-                                filterValue = new FilterType[] { (FilterType)converter.ConvertFromString(filter.Filter?.ToString()) };
+                                filterValue = new FilterType[] { (FilterType)converter.ConvertFromString(filter.Filter) };
 
                             return true;
                         }
