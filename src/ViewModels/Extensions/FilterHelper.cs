@@ -23,13 +23,13 @@ namespace GovPaymentGateway.Banks
 
             PropertyFilter existingFilter = subsetRequest.FindFilter(filterName);
             if (existingFilter != null)
-                if (String.IsNullOrWhiteSpace(filterValue) || String.IsNullOrEmpty(filterValue))
+                if (String.IsNullOrWhiteSpace(filterValue))
                     subsetRequest.Filters.Remove(existingFilter);
                 else
                     existingFilter.Filter = filterValue;
             else
             {
-                if (filterValue is not null && !String.IsNullOrWhiteSpace(filterValue) && !String.IsNullOrEmpty(filterValue))
+                if (!String.IsNullOrWhiteSpace(filterValue))
                     subsetRequest.Filters.Add(new PropertyFilter(filterName, filterValue));
             }
         }
