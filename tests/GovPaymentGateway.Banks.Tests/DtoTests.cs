@@ -18,6 +18,8 @@ public class DtoTests
         Assert.NotEqual(new Pair<int, string>(1, "a"), new Pair<int, string>(2, "a"));
         Assert.NotEqual(new Pair<int, string>(1, "a"), new Pair<int, string>(1, "b"));
         Assert.Equal(2, new HashSet<Pair<int, string>> { new(), new(1, null), new(1, null) }.Count);
+        Assert.Equal(new Pair<string, int>("a", 1), new Pair<string, int>("a", 1));
+        Assert.NotEqual(new Pair<string, int>("a", 1), new Pair<string, int>("a", 2));
     }
 
     private static bool IsValid(object dto) =>

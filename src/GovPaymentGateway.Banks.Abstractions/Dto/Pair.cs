@@ -54,6 +54,7 @@ namespace GovPaymentGateway.Banks.Dto
 
                     return false;
                 }
+                return Equals(Key, compare.Key) && Equals(Value, compare.Value);
             }
             return false;
         }
